@@ -8,6 +8,7 @@ namespace AnalogDebugTools
 	using System.Threading.Tasks;
 	using System.Windows.Forms;
 
+	using SharpEx;
 	using SharpExModule;
 
 	public partial class MainForm : Form

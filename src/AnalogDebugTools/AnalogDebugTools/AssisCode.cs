@@ -1,10 +1,10 @@
 using SharpEx;
 namespace AnalogDebugTools {
-    class AssisCode {
+    static class AssisCode {
         /// <summary>
         /// 把16进制字符串转成空格16进制格式，如：123456 --> 12 34 56
         /// </summary>
-        public static string formatHexSeparator(string hex) {
+        public static string formatHexSeparator(this string hex) {
             if (string.IsNullOrEmpty(hex))
                 return "";
             hex = hex.Replace(" ", "").Trim();
