@@ -145,11 +145,12 @@ namespace AnalogDebugTools.Tests
 		// 点击会弹出模态对话框的控件, 关闭对话框并返回其标题
 		public string ClickAndCloseMessageBox(string control)
 		{
-			Form.BeginInvoke((Action)(() => Raise(control)));
+			var click = Form.BeginInvoke((Action)(() => Raise(control)));
 			Form box = null;
 			Line.Until(() => (box = (Form)Do(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form))) != null);
 			var title = (string)Do(() => box.Text);
 			Do(() => { box.Close(); return null; });
+			Form.EndInvoke(click);
 			return title;
 		}
 

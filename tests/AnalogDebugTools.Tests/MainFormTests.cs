@@ -16,6 +16,7 @@ namespace AnalogDebugTools.Tests
 			using (var app = new App()) {
 				Assert.Equal("模拟量转485模块调试工具 V1.0", app.Do(() => app.Form.Text));
 				Assert.NotNull(app.Do(() => app.Form.Icon));
+				Assert.NotNull(app.Prop("pbx_light1", "Region"));
 				Assert.Contains(Line.Port, Ports(app));
 				Assert.Equal("9600", app.Text("cbx_baud"));
 				Assert.Equal("None", app.Text("cbx_bit"));
