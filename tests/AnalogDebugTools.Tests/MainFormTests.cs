@@ -226,8 +226,9 @@ namespace AnalogDebugTools.Tests
 				app.Click("btn_autoQuery");
 				Line.Until(() => Reads(line) > 0);
 				var master = app.Get<object>("_modbusRtu");
+				var poll = app.Get<System.Threading.Tasks.Task>("_autoReadTask");
 				app.Dispose();
-				AssertPollStopped(line);
+				Line.Until(() => poll.IsCompleted);
 				var port = (System.IO.Ports.SerialPort)master.GetType().GetField("_serialPort", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(master);
 				Assert.False(port.IsOpen);
 			}
