@@ -93,16 +93,17 @@ namespace AnalogDebugTools.Stubs
 					_parityIndex = request[9];
 					Array.Copy(request, 14, _ranges, 0, 8);
 					Log(request, string.Format("write all: address {0} baud {1} parity {2} ranges {3}", _address, _baudIndex, _parityIndex, string.Join(",", _ranges)));
+					return request;
 				} else if(register == 0x0105) {
 					Log(request, string.Format("calibrate channel {0} value {1}", request[5], request[6] << 8 | request[7]));
+					return request;
 				} else if(register >= 33 && register <= 36) {
 					_relays[register - 33] = value;
 					Log(request, string.Format("relay {0} = {1:X4}", register - 32, value));
+					return request;
 				} else if(register == 0x0051) {
 					_relays[0] = _relays[1] = _relays[2] = _relays[3] = value;
 					Log(request, string.Format("all relays = {0:X4}", value));
-				}
-				if(Array.IndexOf(new[]{0x0200, 0x0105, 33, 34, 35, 36, 0x0051}, register) >= 0) {
 					return request;
 				}
 			}
