@@ -189,6 +189,7 @@ namespace AnalogDebugTools
 				this.btn_rePort.Enabled = this.btn_connDev.Enabled = this.btn_openSearil.Enabled = false;
 				
 				this._autoReadTag = false;
+				while (this._autoReadTask != null && !this._autoReadTask.Wait(10)) Application.DoEvents();	// 等待查询循环结束
 				this._autoReadTask = null;
 				this.btn_autoQuery.Text = "开始自动查询";
 				
@@ -278,6 +279,7 @@ namespace AnalogDebugTools
 				}
 			} else {
 				this._autoReadTag = false;
+				while (this._autoReadTask != null && !this._autoReadTask.Wait(10)) Application.DoEvents();	// 等待查询循环结束
 				this._autoReadTask = null;
 				this.btn_autoQuery.Text = "开始自动查询";
 				
@@ -456,7 +458,7 @@ namespace AnalogDebugTools
 			var sendData = new byte[]{
 				this._addressId, 0x06, 0x01, 0x05, 0x00, (byte)(this.cbx_CaliChannel.SelectedIndex + 1)
 			};
-			var caliData = (long)(this.txb_CaliValue.Text.ToDouble().ToString("00.00").ToDouble() * 100);
+			var caliData = (long)Math.Round(this.txb_CaliValue.Text.ToDouble().ToString("00.00").ToDouble() * 100);
 			var oraSendData = sendData.byteArrayToHex() + caliData.longToHex(4);
 			oraSendData += Ex_ModbusMasterRTU.caclCRC(oraSendData);
 			var sendData2 = oraSendData.HexToByteArray();
@@ -495,6 +497,7 @@ namespace AnalogDebugTools
 				this.WriteLog("已启动自动查询", Color.Green);
 			} else {
 				this._autoReadTag = false;
+				while (this._autoReadTask != null && !this._autoReadTask.Wait(10)) Application.DoEvents();	// 等待查询循环结束
 				this._autoReadTask = null;
 				this.WriteLog("已停止自动查询", Color.Green);
 				this.btn_autoQuery.Text = "开始自动查询";
@@ -631,6 +634,7 @@ namespace AnalogDebugTools
 		{
 			if(this.tabControl1.SelectedIndex != 0 && this._autoReadTag) {
 				this._autoReadTag = false;
+				while (this._autoReadTask != null && !this._autoReadTask.Wait(10)) Application.DoEvents();	// 等待查询循环结束
 				this._autoReadTask = null;
 				this.btn_autoQuery.Text = "开始自动查询";
 			}

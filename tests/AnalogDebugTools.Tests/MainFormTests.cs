@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,7 +48,10 @@ namespace AnalogDebugTools.Tests
 				Assert.Equal("关闭串口", app.Text("btn_openSearil"));
 				Assert.True((bool)app.Prop("tabControl1", "Enabled"));
 				Assert.Contains(line.Log, l => l.EndsWith("read all parameters"));
+				app.Click("btn_autoQuery");
+				var poll = app.Get<Task>("_autoReadTask");
 				app.Click("btn_openSearil");
+				Assert.True(poll.IsCompleted);
 				Assert.Equal("串口已关闭", app.Status);
 				Assert.Equal("打开串口", app.Text("btn_openSearil"));
 				Assert.False((bool)app.Prop("tabControl1", "Enabled"));
@@ -68,7 +72,10 @@ namespace AnalogDebugTools.Tests
 				Assert.Equal("None", app.Text("cbx_bit"));
 				Assert.Equal("断开设备", app.Text("btn_connDev"));
 				Assert.Equal("读取设备数据成功", app.Status);
+				app.Click("btn_autoQuery");
+				var poll = app.Get<Task>("_autoReadTask");
 				app.Click("btn_connDev");
+				Assert.True(poll.IsCompleted);
 				Assert.Equal("查找设备", app.Text("btn_connDev"));
 				Assert.Equal("串口已关闭", app.Status);
 			}
@@ -131,10 +138,10 @@ namespace AnalogDebugTools.Tests
 				Assert.Equal("未读取到设备通道数, 请先点击 [查询全部参数] 按钮", app.Status);
 				app.Open();
 				app.Set("cbx_CaliChannel", "SelectedIndex", 1);
-				app.Set("txb_CaliValue", "Text", "12.5");
+				app.Set("txb_CaliValue", "Text", "8.2");
 				app.Click("btn_Calibration");
 				Assert.Equal("校准成功", app.Status);
-				Assert.Contains(line.Log, l => l.EndsWith("calibrate channel 2 value 1250"));
+				Assert.Contains(line.Log, l => l.EndsWith("calibrate channel 2 value 820"));
 
 				app.Set("txb_CaliValue", "Text", "25");
 				Assert.Equal("提示", app.ClickAndCloseMessageBox("btn_Calibration"));
@@ -157,6 +164,11 @@ namespace AnalogDebugTools.Tests
 				Assert.Equal("819 2048 3071 4095", string.Join(" ", Enumerable.Range(1, 4).Select(i => app.Text("txb_code" + i))));
 				Assert.Equal("4.000mA 10.002mA 3.750V 10.000V", string.Join(" ", Enumerable.Range(1, 4).Select(i => app.Text("txb_Meas" + i))));
 
+				// 停止后立即重新启动: 停止时等旧的查询循环结束, 不会有两个循环同时读串口
+				var poll = app.Get<Task>("_autoReadTask");
+				app.Click("btn_autoQuery");
+				app.Click("btn_autoQuery");
+				Assert.True(poll.IsCompleted);
 				app.Click("btn_autoQuery");
 				Assert.Equal("开始自动查询", app.Text("btn_autoQuery"));
 				AssertPollStopped(line);
@@ -164,7 +176,9 @@ namespace AnalogDebugTools.Tests
 				app.Click("btn_autoQuery");
 				var reads = Reads(line);
 				Line.Until(() => Reads(line) > reads);
+				poll = app.Get<Task>("_autoReadTask");
 				app.Set("tabControl1", "SelectedIndex", 1);
+				Assert.True(poll.IsCompleted);
 				Assert.Equal("开始自动查询", app.Text("btn_autoQuery"));
 				AssertPollStopped(line);
 			}
