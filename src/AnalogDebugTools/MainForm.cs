@@ -146,7 +146,6 @@ namespace AnalogDebugTools
 		void Btn_openSearilClick(object sender, EventArgs e)
 		{
 			Parity parity;
-			var index = 0;
 			
 			if(this.btn_openSearil.Text == "打开串口") {
 				if(!string.IsNullOrEmpty(this.cbx_port.Text)) {
@@ -155,12 +154,10 @@ namespace AnalogDebugTools
 					this._modbusRtu.ClosePort();
 					
 					switch (this.cbx_bit.SelectedIndex) {
-						case 0: index = 0; break;
-						case 1: index = 1; break;
-						default: index = 2; break;
+						case 0: parity = Parity.None; break;
+						case 1: parity = Parity.Odd; break;
+						default: parity = Parity.Even; break;
 					}
-					
-					parity = (Parity)index;
 					
 					try {
 						if(!this._modbusRtu.OpenPort(this.cbx_port.Text, this.cbx_baud.Text.ToInt32(), parity, 8, StopBits.One)) {
@@ -235,7 +232,7 @@ namespace AnalogDebugTools
 					
 					for (int parityIndex = 0; parityIndex < 3; parityIndex++) {
 						
-						var parity = (Parity)(0 == parityIndex ? 0 : 1 == parityIndex ? 1 : 2);
+						var parity = 0 == parityIndex ? Parity.None : 1 == parityIndex ? Parity.Odd : Parity.Even;
 						
 						for (int i = 0; i < this.cbx_baud.Items.Count; i++) {
 							Application.DoEvents();
