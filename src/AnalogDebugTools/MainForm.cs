@@ -241,7 +241,7 @@ namespace AnalogDebugTools
 									throw new Exception("串口打开失败");
 								}
 								var data = new long[1];
-								if(this._modbusRtu.Read0x03(this._addressId, (ushort)256, ref data)) {
+								if(this._modbusRtu.Read0x03(this._addressId, 256, ref data)) {
 									findDev = 1;
 									this._addressId = data[0].ToByte();
 									this.txb_devAddress.Text = this._addressId.ToString();
@@ -318,17 +318,17 @@ namespace AnalogDebugTools
 				this.WriteLog(retData.Length == 0 ? "设备未响应" : "设备响应的数据异常", Color.Red);
 			} else if(Ex_ModbusMasterRTU.checkCRC(retData.byteArrayToHex())) {
 					
-				this.setChannelCount(new byte[]{(byte)retData[12]}.byteArrayToHex().HexToLong());
+				this.setChannelCount(retData[12]);
 				
-				this.txb_devAddress.Text = new byte[]{(byte)retData[4]}.byteArrayToHex().HexToLong().ToString();
+				this.txb_devAddress.Text = retData[4].ToString();
 				this._addressId = this.txb_devAddress.Text.ToByte();
 				
-				this.cbx_rate.SelectedIndex = (int)new byte[]{(byte)retData[6]}.byteArrayToHex().HexToLong();
-				this.cbx_dBit.SelectedIndex = (int)new byte[]{(byte)retData[8]}.byteArrayToHex().HexToLong();
-				this.txb_version.Text = (new byte[]{(byte)retData[10]}.byteArrayToHex().ToDouble() / 10).ToString("0.0");
+				this.cbx_rate.SelectedIndex = retData[6];
+				this.cbx_dBit.SelectedIndex = retData[8];
+				this.txb_version.Text = (new byte[]{retData[10]}.byteArrayToHex().ToDouble() / 10).ToString("0.0");
 				
 				for (int i = 0; i < this.cbx_RangeArray.Length; i++) {
-					this.cbx_RangeArray[i].SelectedIndex = (int)new byte[]{(byte)retData[13 + i]}.byteArrayToHex().HexToLong();
+					this.cbx_RangeArray[i].SelectedIndex = retData[13 + i];
 					this.cbx_RangeRArray[i].SelectedIndex = this.cbx_RangeArray[i].SelectedIndex;
 				}
 				

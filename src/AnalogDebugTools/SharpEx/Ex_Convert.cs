@@ -29,14 +29,6 @@ namespace SharpEx
 		}
 		
 		/// <summary>
-		/// 16进制字符串转数值，如：12 --> 18
-		/// </summary>
-		public static long HexToLong(this string hex)
-		{
-			return Convert.ToInt64(hex.Replace(" ", ""), 16);
-		}
-		
-		/// <summary>
 		/// 数值转指定长度的16进制字符串(左补0)，如：1234 --> 04D2
 		/// </summary>
 		public static string longToHex(this long value, int length)
