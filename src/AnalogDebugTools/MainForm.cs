@@ -197,7 +197,6 @@ namespace AnalogDebugTools
 				
 				this.tabControl1.SelectedIndex = 0;
 				this.tabControl1.Enabled = false;
-				this.btn_connDev.Enabled = this.btn_openSearil.Enabled = true;
 				this.btn_rePort.Enabled = this.btn_connDev.Enabled = this.btn_openSearil.Enabled = true;
 				this.cbx_port.Enabled = this.cbx_baud.Enabled = this.cbx_bit.Enabled = this.btn_rePort.Enabled = true;
 				
@@ -220,7 +219,7 @@ namespace AnalogDebugTools
 			if(this.btn_connDev.Text == "查找设备") {
 				if(!string.IsNullOrEmpty(this.cbx_port.Text)) {
 					
-					this.btn_openSearil.Enabled = this.btn_openSearil.Enabled = this.btn_connDev.Enabled = this.btn_rePort.Enabled = false;
+					this.btn_openSearil.Enabled = this.btn_connDev.Enabled = this.btn_rePort.Enabled = false;
 					
 					this._addressId = 0xFE;
 					var findDev = 0;
@@ -583,7 +582,7 @@ namespace AnalogDebugTools
 					this.pbx_light2.BackColor = ctrlStatus[1] == 0xFF00 ? Color.Lime : Color.Silver;
 				}
 				
-				if(this.btn_relay3.Enabled && this.btn_relay3.Enabled) {
+				if(this.btn_relay3.Enabled && this.btn_relay4.Enabled) {
 					this.pbx_light3.BackColor = ctrlStatus[2] == 0xFF00 ? Color.Lime : Color.Silver;
 					this.pbx_light4.BackColor = ctrlStatus[3] == 0xFF00 ? Color.Lime : Color.Silver;
 				}
