@@ -598,23 +598,23 @@ namespace AnalogDebugTools
 		void Btn_relay1Click(object sender, EventArgs e)
 		{
 			var light = this.pbx_light1;
-			var addr = (Button)sender;
-			if(addr == this.btn_relay2) {
+			var button = (Button)sender;
+			if(button == this.btn_relay2) {
 				light = this.pbx_light2;
-			} else if(addr == this.btn_relay3) {
+			} else if(button == this.btn_relay3) {
 				light = this.pbx_light3;
-			} else if(addr == this.btn_relay4) {
+			} else if(button == this.btn_relay4) {
 				light = this.pbx_light4;
 			}
 			
-			addr.Enabled = false;
+			button.Enabled = false;
 			
 			this.tabControl1.Focus();
 			
 			this.WriteLog("正在控制继电器...", Color.Green);
 
 			var ctrl = light.BackColor == Color.Lime ? (ushort)0x0000 : (ushort)0xFF00;
-			var dataAddr = addr.Tag.ToUInt16();
+			var dataAddr = button.Tag.ToUInt16();
 			
 			if(this._modbusRtu.Write0x06(this._addressId, dataAddr, ctrl)) {
 				light.BackColor = light.BackColor == Color.Lime ? Color.Silver : Color.Lime;
@@ -623,7 +623,7 @@ namespace AnalogDebugTools
 				this.WriteLog("控制继电器失败",Color.Red);
 			}
 
-			addr.Enabled = true;
+			button.Enabled = true;
 		}
 		
 		void TabControl1SelectedIndexChanged(object sender, EventArgs e)
